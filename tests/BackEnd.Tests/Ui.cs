@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SQL_Elite.Tests
+{
+    /// <summary>
+    /// Drives a form the way a user does: reads its controls, calls its event handlers, and
+    /// answers the modal windows (message boxes, dialogs) those handlers open.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, Members).GetValue(target);
+        }
+
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, Members).SetValue(target, value);
+        }
+
+        /// <summary>
+        /// Calls an event handler of the form (e.g. "buttonConnect_Click") and answers, in turn,
+        /// each modal window it opens: a DialogResult answers a message box, an Action&lt;Form&gt;
+        /// works a dialog form. A message box with no answer left gets OK. Returns each message
+        /// box as "caption: text".
+        /// </summary>
+        public static List<string> Click(Form form, string handler, params object[] answers)
+        {
+            return Run(() => form.GetType().GetMethod(handler, Members).Invoke(form, new object[] { form, null }), answers);
+        }
+
+        public static List<string> Run(Action act, params object[] answers)
+        {
+            var seen = new List<string>();
+            var handled = new HashSet<Form>();
+            int next = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in new List<Form>(OpenForms()))
+                {
+                    if (!open.Modal || !open.Visible || handled.Contains(open))
+                        continue;
+                    handled.Add(open);
+                    object answer = next < answers.Length ? answers[next++] : (object)DialogResult.OK;
+                    FieldInfo text = open.GetType().GetField("msgbox_text", Members);
+                    if (text != null)
+                    {
+                        seen.Add(open.Text + ": " + text.GetValue(open));
+                        open.DialogResult = (DialogResult)answer;
+                    }
+                    else
+                    {
+                        ((Action<Form>)answer)(open);
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form open in Application.OpenForms)
+                yield return open;
+        }
+    }
+}
