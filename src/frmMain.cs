@@ -2348,9 +2348,9 @@ namespace SQL_Elite
 			this.labelQueryResult.Text = string.Empty;
 
 			//remove all but one of the table columns left from the multiview selection
-			for (int i = this.listViewDbTables.Columns.Count - 1; i >= 1; i--)
+			for (int i = this.listViewColumns.Columns.Count - 1; i >= 1; i--)
 			{
-				this.listViewDbTables.Columns.RemoveAt(i);
+				this.listViewColumns.Columns.RemoveAt(i);
 			}
 
 			//reset the singleview column header and width
@@ -2418,12 +2418,9 @@ namespace SQL_Elite
             // Remove any previous column item
             this.listViewColumns.Items.Clear();
 
-            // The column list loads only while this flag is false. The finally block below always
-            // sets it to true, even after the catch has set it to false. Selecting a database in
-            // listViewDatabases_SelectedIndexChanged is the only place shown that sets it back to
-            // false. So after a database is picked, only the first table selection reloads the
-            // columns.
-            if (!this.bSelectFields)
+            // The column list loads for every table selected. A change of selection first raises
+            // this event with nothing selected, which only clears the list.
+            if (this.listViewDbTables.SelectedItems.Count > 0)
             {
                 // Capture the object values for SQL column generation
                 sSelectedTable = this.listViewDbTables.SelectedItems[0].Text;
@@ -2446,11 +2443,15 @@ namespace SQL_Elite
                     // Set default column width
                     this.listViewColumns.Columns[0].Width = 200;
 
-                    // Insert all other column name headings
-                    this.listViewColumns.Columns.Add("SQL Data Type", 90, HorizontalAlignment.Center);
-                    this.listViewColumns.Columns.Add("Length", 50, HorizontalAlignment.Center);
-                    this.listViewColumns.Columns.Add("Nullable", 50, HorizontalAlignment.Center);
-                    this.listViewColumns.Columns.Add("Default", 90, HorizontalAlignment.Center);
+                    // Insert all other column name headings, once after each database selection
+                    // (bSelectFields is false until they stand)
+                    if (!this.bSelectFields)
+                    {
+                        this.listViewColumns.Columns.Add("SQL Data Type", 90, HorizontalAlignment.Center);
+                        this.listViewColumns.Columns.Add("Length", 50, HorizontalAlignment.Center);
+                        this.listViewColumns.Columns.Add("Nullable", 50, HorizontalAlignment.Center);
+                        this.listViewColumns.Columns.Add("Default", 90, HorizontalAlignment.Center);
+                    }
 
                     // Create a SQL command object
                     SqlCommand cmd = new SqlCommand("SELECT column_name, data_type, character_maximum_length, is_nullable, column_default FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @TableName;");
@@ -2497,8 +2498,8 @@ namespace SQL_Elite
                     tConnection.Dispose();
                     tConnection = null;
                     this.buttonConnect.Enabled = true;
-                    // This runs after the catch as well, so the flag ends true whether or not the
-                    // column query succeeded. Any reset to false in the catch is overwritten here.
+                    // This runs after the catch as well: the headings stand whether or not the
+                    // column query succeeded, so the flag ends true.
                     this.bSelectFields = true;
                 }
             }

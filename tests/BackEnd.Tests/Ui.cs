@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -77,6 +78,45 @@ namespace SQL_Elite.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>The main window, shown as the program shows it.</summary>
+        public static frmMain Shown()
+        {
+            var main = new frmMain();
+            main.Show();
+            return main;
+        }
+
+        /// <summary>The main window after Connect with the sample login of stubs/sample.sql.</summary>
+        public static frmMain Connected()
+        {
+            frmMain main = Shown();
+            Get<TextBox>(main, "txtUID").Text = "elite";
+            Get<TextBox>(main, "txtPWD").Text = "elite";
+            Assert.Empty(Click(main, "buttonConnect_Click"));
+            return main;
+        }
+
+        /// <summary>Selects the item of a list that shows this text, as a click on it does.</summary>
+        public static void Pick(frmMain main, string list, string text)
+        {
+            foreach (ListViewItem item in Get<ListView>(main, list).Items)
+                item.Selected = item.Text == text;
+        }
+
+        /// <summary>Each row of a list as its cells joined by "|".</summary>
+        public static List<string> Rows(frmMain main, string list)
+        {
+            var rows = new List<string>();
+            foreach (ListViewItem item in Get<ListView>(main, list).Items)
+            {
+                var cells = new List<string>();
+                foreach (ListViewItem.ListViewSubItem cell in item.SubItems)
+                    cells.Add(cell.Text);
+                rows.Add(string.Join("|", cells));
+            }
+            return rows;
         }
 
         static IEnumerable<Form> OpenForms()
