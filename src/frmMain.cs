@@ -1352,8 +1352,8 @@ namespace SQL_Elite
 		/// </summary>
 		public void ClearAllArrays()
 		{
-			// colNames is filled again from every column each time WHERE runs. Clearing it here
-			// keeps the next dialog from receiving the previous list's entries as well.
+			// colNames is filled again from every column each time WHERE or ORDER BY runs. Clearing
+			// it here keeps the next dialog from receiving the previous list's entries as well.
 			colNames.Clear();
 			checkedNames.Clear();
 			getParams.Clear();
@@ -2004,6 +2004,7 @@ namespace SQL_Elite
             // ORDER BY can be applied per statement.
             buttonSort.Enabled = false;
             AddSort();
+            ClearAllArrays();
         }
 
         /// <summary>
@@ -2730,11 +2731,11 @@ namespace SQL_Elite
         private void toolStripMenuItemHelpHelp_Click(object sender, EventArgs e)
         {
             // fire the Help Client
-            string helpClient = "\\Sql Elite Help.pdf";
-            // Application.StartupPath has no trailing separator, hence the leading backslash in
-            // the file name. Process.Start opens the PDF with the shell's associated program and
+            string helpClient = "Sql Elite Help.pdf";
+            // Application.StartupPath has no trailing separator; Path.Combine adds the system's
+            // own. Process.Start opens the PDF with the shell's associated program and
             // throws if the file is absent.
-            System.Diagnostics.Process.Start(Application.StartupPath + helpClient);
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, helpClient));
         }
 
         /// <summary>
@@ -2743,8 +2744,8 @@ namespace SQL_Elite
         private void toolStripMenuItemFaq_Click(object sender, EventArgs e)
         {
             // fire the Help Client
-            string helpClient = "\\FAQ.pdf";
-            System.Diagnostics.Process.Start(Application.StartupPath + helpClient);
+            string helpClient = "FAQ.pdf";
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, helpClient));
         }
 
         /// <summary>

@@ -59,7 +59,9 @@ namespace SQL_Elite.Tests
                     }
                     else
                     {
-                        ((Action<Form>)answer)(open);
+                        // Run after this tick, so a message box the dialog opens gets its own tick.
+                        Form dialog = open;
+                        dialog.BeginInvoke(new Action(() => ((Action<Form>)answer)(dialog)));
                     }
                 }
             };
@@ -96,6 +98,29 @@ namespace SQL_Elite.Tests
             Get<TextBox>(main, "txtPWD").Text = "elite";
             Assert.Empty(Click(main, "buttonConnect_Click"));
             return main;
+        }
+
+        /// <summary>The main window with a table of the sample database picked and these columns checked.</summary>
+        public static frmMain Browsed(string table, params string[] columns)
+        {
+            frmMain main = Connected();
+            Pick(main, "listViewDatabases", "Shop");
+            Pick(main, "listViewDbTables", table);
+            foreach (ListViewItem item in Get<ListView>(main, "listViewColumns").Items)
+                item.Checked = Array.IndexOf(columns, item.Text) >= 0;
+            return main;
+        }
+
+        /// <summary>Checks the command and variable boxes named.</summary>
+        public static void Tick(frmMain main, params string[] boxes)
+        {
+            foreach (string box in boxes)
+                Get<CheckBox>(main, box).Checked = true;
+        }
+
+        public static string Text(frmMain main, string label)
+        {
+            return Get<Label>(main, label).Text;
         }
 
         /// <summary>Selects the item of a list that shows this text, as a click on it does.</summary>
