@@ -81,6 +81,29 @@ namespace SQL_Elite.Tests
         }
 
         [Fact]
+        public void NewQueryClearsTheWindowKeepsTheCredentialsAndReconnectsWithWindowsAuthentication()
+        {
+            using (frmMain main = Ui.Browsed("Customers", "Email"))
+            {
+                Ui.Tick(main, "checkBoxSelect");
+                Ui.Click(main, "buttonGenerate_Click");
+
+                Assert.Empty(Ui.Click(main, "buttonNewQuery_Click"));
+
+                Assert.Empty(Ui.Rows(main, "listViewDbTables"));
+                Assert.Empty(Ui.Rows(main, "listViewColumns"));
+                Assert.Equal("", Ui.Text(main, "labelQueryResult"));
+                Assert.False(Ui.Get<CheckBox>(main, "checkBoxSelect").Checked);
+                Assert.Equal("elite", Ui.Get<TextBox>(main, "txtUID").Text);
+                Assert.Equal("elite", Ui.Get<TextBox>(main, "txtPWD").Text);
+                // The Windows user is the machine's administrator, who sees MariaDB's own catalog.
+                Assert.Contains("mysql", Ui.Rows(main, "listViewDatabases"));
+                Assert.Contains("Shop", Ui.Rows(main, "listViewDatabases"));
+                Assert.Equal("Connection Established !", Ui.Text(main, "labelConnectionStatus"));
+            }
+        }
+
+        [Fact]
         public void RegistrationResetIsRefusedByTheLicenceServer()
         {
             using (frmMain main = Ui.Shown())
