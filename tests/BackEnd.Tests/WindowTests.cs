@@ -102,8 +102,8 @@ namespace SQL_Elite.Tests
         [Fact]
         public void HelpAndAlertMessagesOpenThePdfsShippedBesideTheProgram()
         {
-            // Mono here finds the document and then refuses to run it ("Access denied", error 5)
-            // where Windows hands it to its opener; a document that isn't there is error 2.
+            // Mono 6.8 finds the document and, its fallback to xdg-open being unreachable, refuses
+            // to run it ("Access denied", error 5); a document that isn't there is error 2.
             using (frmMain main = Ui.Shown())
             {
                 foreach (string menu in new[] { "toolStripMenuItemHelpHelp_Click", "toolStripMenuItemFaq_Click" })
