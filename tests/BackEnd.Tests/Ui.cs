@@ -21,11 +21,6 @@ namespace SQL_Elite.Tests
             return (T)target.GetType().GetField(field, Members).GetValue(target);
         }
 
-        public static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, Members).SetValue(target, value);
-        }
-
         /// <summary>
         /// Calls an event handler of the form (e.g. "buttonConnect_Click") and answers, in turn,
         /// each modal window it opens: a DialogResult answers a message box, an Action&lt;Form&gt;
