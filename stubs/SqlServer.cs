@@ -298,6 +298,7 @@ class Session
     {
         var reply = new Tokens();
         byte done = rpc ? (byte)0xFF : (byte)0xFD;
+        ushort more = rpc ? DoneMore : (ushort)0;
         try
         {
             using var command = new MySqlCommand(SqlServer.Rewrite(sql), db);
@@ -316,14 +317,12 @@ class Session
                 while (reader.Read())
                     reply.Row(reader);
             } while (reader.NextResult());
-            if (results)
-                reply.Done(done, (ushort)((rpc ? DoneMore : 0) | DoneCount), 0xC1, reply.Rows);
-            else
-                reply.Done(done, (ushort)((rpc ? DoneMore : 0) | DoneCount), 0xC3, Math.Max(0, reader.RecordsAffected));
+            reply.Done(done, (ushort)(more | DoneCount), results ? (ushort)0xC1 : (ushort)0xC3,
+                results ? reply.Rows : Math.Max(0, reader.RecordsAffected));
         }
         catch (MySqlException e)
         {
-            reply.Error(e.Number, 16, e.Message).Done(done, (ushort)((rpc ? DoneMore : 0) | DoneError), 0, 0);
+            reply.Error(e.Number, 16, e.Message).Done(done, (ushort)(more | DoneError), 0, 0);
         }
         if (rpc)
             reply.Byte(0x79).Int(0).Done(0xFE, 0, 0xE0, 0);
