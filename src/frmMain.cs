@@ -1480,7 +1480,7 @@ namespace SQL_Elite
 				listViewDatabases.Items.Clear();
 
 				// Establish the Server COnnection
-				SqlConnection tConnection = new SqlConnection("server=" + txtServerName.Text + ";user id=" + txtUID.Text + ";password=" + txtPWD.Text);
+				SqlConnection tConnection = new SqlConnection(new SqlConnectionStringBuilder { DataSource = txtServerName.Text, UserID = txtUID.Text, Password = txtPWD.Text }.ConnectionString);
 
 				try
 				{
@@ -1843,7 +1843,7 @@ namespace SQL_Elite
                 listViewDatabases.Items.Clear();
 
                 // Establish the Server Connection
-                SqlConnection tConnection = new SqlConnection("server=" + txtServerName.Text + ";user id=" + txtUID.Text + ";password=" + txtPWD.Text + ";Trusted_Connection=True");
+                SqlConnection tConnection = new SqlConnection(new SqlConnectionStringBuilder { DataSource = txtServerName.Text, UserID = txtUID.Text, Password = txtPWD.Text }.ConnectionString);
 
                 try
                 {
@@ -1949,6 +1949,7 @@ namespace SQL_Elite
             // The dialog's list replaces the field. AddWhere then calls ClearAllArrays, which
             // empties that same list object through the field reference.
             checkedNames = w.checkedNames;
+            w.Dispose();
             // AddWhere already disables these three buttons. After this, a new WHERE needs a fresh
             // Generate or Stored Procedure click, which re-enables buttonWhere.
             AddWhere();
@@ -1999,6 +2000,7 @@ namespace SQL_Elite
             frmSort s = new frmSort(colNames);
             s.ShowDialog();
             sortName = s.sortName;
+            s.Dispose();
 
             // Sorting stays disabled until ResetConnection or New Query re-enables it, so only one
             // ORDER BY can be applied per statement.
@@ -2362,7 +2364,7 @@ namespace SQL_Elite
 			if (this.listViewDatabases.SelectedItems.Count > 0)
 			{
 				// Connect to the database
-				SqlConnection tConnection = new SqlConnection("server=" + txtServerName.Text + ";user id=" + txtUID.Text + ";password=" + txtPWD.Text + ";database=" + this.listViewDatabases.SelectedItems[0].Text);
+				SqlConnection tConnection = new SqlConnection(new SqlConnectionStringBuilder { DataSource = txtServerName.Text, UserID = txtUID.Text, Password = txtPWD.Text, InitialCatalog = this.listViewDatabases.SelectedItems[0].Text }.ConnectionString);
 
 				// get the table names
 				try
@@ -2427,7 +2429,7 @@ namespace SQL_Elite
                 sSelectedTable = this.listViewDbTables.SelectedItems[0].Text;
 
                 // Connect to the database as dictated by the previous selection
-                SqlConnection tConnection = new SqlConnection("server=" + txtServerName.Text + ";user id=" + txtUID.Text + ";password=" + txtPWD.Text + ";database=" + this.listViewDatabases.SelectedItems[0].Text);
+                SqlConnection tConnection = new SqlConnection(new SqlConnectionStringBuilder { DataSource = txtServerName.Text, UserID = txtUID.Text, Password = txtPWD.Text, InitialCatalog = this.listViewDatabases.SelectedItems[0].Text }.ConnectionString);
 
                 try
                 {

@@ -72,6 +72,7 @@ namespace SQL_Elite
                 else
                 {
                     this.Close();
+                    return;
                 }
            
          

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Security;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -205,18 +204,6 @@ class Session
             Password = Encoding.Unicode.GetString(password),
             Database = database,
         };
-        if ((login[25] & 0x80) != 0)
-        {
-            // Windows authentication: the client's Kerberos token, then MariaDB's local socket as
-            // the account its unix_socket plugin grants this process's own system user.
-            string refused = Negotiate(login.AsSpan(BitConverter.ToUInt16(login, 78), BitConverter.ToUInt16(login, 80)).ToArray());
-            if (refused != null)
-                return LoginFailed(refused);
-            account.Server = "/run/mysqld/mysqld.sock";
-            account.ConnectionProtocol = MySqlConnectionProtocol.UnixSocket;
-            account.UserID = Environment.UserName;
-            account.Password = "";
-        }
         try
         {
             db = new MySqlConnection(account.ConnectionString);
@@ -232,26 +219,6 @@ class Session
             .EnvChange(4, packetSize.ToString(), "4096")
             .LoginAck()
             .Done(0xFD, 0, 0, 0);
-    }
-
-    /// <summary>The SSPI exchange of a Windows-authenticated login; null once the client is known.</summary>
-    string Negotiate(byte[] token)
-    {
-        using var server = new NegotiateAuthentication(new NegotiateAuthenticationServerOptions());
-        while (true)
-        {
-            byte[] reply = server.GetOutgoingBlob(token, out NegotiateAuthenticationStatusCode status);
-            if (status == NegotiateAuthenticationStatusCode.Completed)
-            {
-                // The client does not answer a final token, so none is sent: the login goes on.
-                Console.WriteLine("Windows authentication: " + server.RemoteIdentity.Name);
-                return null;
-            }
-            if (status != NegotiateAuthenticationStatusCode.ContinueNeeded)
-                return "Login failed. The login is from an untrusted domain and cannot be used with Windows authentication (" + status + ").";
-            Send(new Tokens().Sspi(reply));
-            token = Receive(out _) ?? throw new IOException("the client left during the login");
-        }
     }
 
     static Tokens LoginFailed(string message)
@@ -447,14 +414,6 @@ class Tokens
     public Tokens Collation()
     {
         return Sized(0xE3, t => t.Byte(7).Byte(5).Bytes(Latin1General).Byte(0));
-    }
-
-    public Tokens Sspi(byte[] token)
-    {
-        w.Write((byte)0xED);
-        w.Write((ushort)token.Length);
-        w.Write(token);
-        return this;
     }
 
     public Tokens LoginAck()

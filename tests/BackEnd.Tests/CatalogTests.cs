@@ -81,7 +81,7 @@ namespace SQL_Elite.Tests
         }
 
         [Fact]
-        public void NewQueryClearsTheWindowKeepsTheCredentialsAndReconnectsWithWindowsAuthentication()
+        public void NewQueryClearsTheWindowKeepsTheCredentialsAndReconnectsWithThem()
         {
             using (frmMain main = Ui.Browsed("Customers", "Email"))
             {
@@ -96,9 +96,7 @@ namespace SQL_Elite.Tests
                 Assert.False(Ui.Get<CheckBox>(main, "checkBoxSelect").Checked);
                 Assert.Equal("elite", Ui.Get<TextBox>(main, "txtUID").Text);
                 Assert.Equal("elite", Ui.Get<TextBox>(main, "txtPWD").Text);
-                // The Windows user is the machine's administrator, who sees MariaDB's own catalog.
-                Assert.Contains("mysql", Ui.Rows(main, "listViewDatabases"));
-                Assert.Contains("Shop", Ui.Rows(main, "listViewDatabases"));
+                Assert.Equal(new[] { "information_schema", "Shop" }, Ui.Rows(main, "listViewDatabases"));
                 Assert.Equal("Connection Established !", Ui.Text(main, "labelConnectionStatus"));
             }
         }
