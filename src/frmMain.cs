@@ -1291,7 +1291,6 @@ namespace SQL_Elite
 		{
 			// Create the WHERE clause variables
 			string parameter;
-			string _WHERE;
 
 			// Build the where clause with AND if needed
 			foreach (String s in checkedNames)
@@ -1325,11 +1324,8 @@ namespace SQL_Elite
 
 			}
 
-			// Populate the compounded WHERE clause to a string
-			_WHERE = boolString;
-
 			// Update the query result panel with the WHERE clause information
-			addWhereClause = _WHERE;
+			addWhereClause = boolString;
 			// The placeholder text must match exactly what the generators append, "--WHERE
 			// <Conditions>". If neither panel contains it, Replace leaves the text unchanged.
 			// Every placeholder in a panel is replaced, so several checked commands all get the
