@@ -1588,7 +1588,6 @@ namespace SQL_Elite
 				{
                     // Declare some variables
                     System.Collections.ArrayList columnNames  = new System.Collections.ArrayList();
-					System.Collections.ArrayList columnTypes  = new System.Collections.ArrayList();
 					System.Collections.ArrayList variableList = new System.Collections.ArrayList();
 					System.Collections.ArrayList valueList    = new System.Collections.ArrayList();
 					StringBuilder query = new StringBuilder();
@@ -1604,17 +1603,11 @@ namespace SQL_Elite
 						// replaced, i.e. "DECLARE @First_Name nvarchar(50)".
 						if (listViewColumns.CheckedItems[j].SubItems[2].Text.Equals(""))
 						{
-                            // Get the column types the user has selected from the listview
-                            columnTypes.Add(listViewColumns.CheckedItems[j].SubItems[1].Text);
-
                             // Create a list of newly declared variables
                             variableList.Add("DECLARE @" + listViewColumns.CheckedItems[j].SubItems[0].Text.Replace(" ", "_") + " " + listViewColumns.CheckedItems[j].SubItems[1].Text);
 						}
 						else
 						{
-                            // Get the column types
-                            columnTypes.Add(listViewColumns.CheckedItems[j].SubItems[1].Text + "(" + listViewColumns.CheckedItems[j].SubItems[2].Text + ")");
-
 							//Create a list of newly declared variables
 							variableList.Add("DECLARE @" + listViewColumns.CheckedItems[j].SubItems[0].Text.Replace(" ", "_") + " " + listViewColumns.CheckedItems[j].SubItems[1].Text + "(" + listViewColumns.CheckedItems[j].SubItems[2].Text + ")");
 						}
@@ -1769,7 +1762,6 @@ namespace SQL_Elite
 
                     // Clear the string and array lists
                     columnNames = null;
-                    columnTypes = null;
                     variableList = null;
                     valueList = null;
 
@@ -2075,9 +2067,6 @@ namespace SQL_Elite
                 // declare the column names
                 System.Collections.ArrayList columnNames = new System.Collections.ArrayList();
 
-                // declare the column types
-                System.Collections.ArrayList columnTypes = new System.Collections.ArrayList();
-
                 // declare the column variables
                 System.Collections.ArrayList variableList = new System.Collections.ArrayList();
 
@@ -2096,17 +2085,11 @@ namespace SQL_Elite
                     // nvarchar(50)".
                     if (listViewColumns.CheckedItems[j].SubItems[2].Text.Equals(""))
                     {
-                        // get the column types the user has selected from the listview
-                        columnTypes.Add(listViewColumns.CheckedItems[j].SubItems[1].Text);
-
                         //create a list og newly declared variables
                         variableList.Add("@" + listViewColumns.CheckedItems[j].SubItems[0].Text.Replace(" ", "_") + " " + listViewColumns.CheckedItems[j].SubItems[1].Text);
                     }
                     else
                     {
-                        // get the column types
-                        columnTypes.Add(listViewColumns.CheckedItems[j].SubItems[1].Text + "(" + listViewColumns.CheckedItems[j].SubItems[2].Text + ")");
-
                         //create a list og newly declared variables
                         variableList.Add("@" + listViewColumns.CheckedItems[j].SubItems[0].Text.Replace(" ", "_") + " " + listViewColumns.CheckedItems[j].SubItems[1].Text + "(" + listViewColumns.CheckedItems[j].SubItems[2].Text + ")");
                     }
@@ -2271,7 +2254,6 @@ namespace SQL_Elite
 
                 // empty the string and array lists
                 columnNames = null;
-                columnTypes = null;
                 variableList = null;
                 valueList = null;
 
